@@ -1,0 +1,120 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ControllerStandIn;
+using DDC_cofigurator_control_software;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The program as a user starts it, on one end of a pseudo-terminal pair from socat; the
+/// controller stand-in, or the test itself, on the other end.
+/// </summary>
+sealed class Rig : IDisposable
+{
+    public readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+    public readonly Form1 Form = new Form1();
+    public Controller Controller;
+    public string LiveValues { get { return Path.Combine(Folder, "live.txt"); } }
+    public string Port { get { return Path.Combine(Folder, "ttyUSB0"); } }
+    public string ControllerEnd { get { return Path.Combine(Folder, "controller"); } }
+    readonly Process socat;
+
+    public Rig(bool standIn = true)
+    {
+        Directory.CreateDirectory(Folder);
+        File.WriteAllText(LiveValues, "");
+        typeof(Globals).TypeInitializer.Invoke(null, null);
+        socat = Process.Start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + ControllerEnd);
+        while (!File.Exists(Port) || !File.Exists(ControllerEnd))
+            Thread.Sleep(20);
+        if (standIn)
+        {
+            Controller = new Controller(1, LiveValues);
+            var line = OpenControllerEnd();
+            new Thread(() => { try { Controller.Serve(line); } catch (IOException) { } }) { IsBackground = true }.Start();
+        }
+        Form.Show();
+    }
+
+    public FileStream OpenControllerEnd()
+    {
+        return new FileStream(ControllerEnd, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+    }
+
+    /// <summary>Connects at 115200 baud, on the port the test set up, to the given address.</summary>
+    public void Connect(string address = "1")
+    {
+        Get<ComboBox>("CbConnectComport").Items.Add(Port);
+        Get<ComboBox>("CbConnectComport").SelectedItem = Port;
+        Get<ComboBox>("CbConnectBaud").SelectedItem = "115200";
+        Get<TextBox>("TbConnectAddress").Text = address;
+        Click("BtConnect");
+    }
+
+    public T Get<T>(string name)
+    {
+        return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+    }
+
+    public string Text(string name)
+    {
+        return Get<Control>(name).Text;
+    }
+
+    public void Set(string name, object value)
+    {
+        var control = Get<Control>(name);
+        if (control is ComboBox)
+            ((ComboBox)control).SelectedIndex = (int)value;
+        else
+            control.Text = (string)value;
+    }
+
+    /// <summary>Clicks a button as a user does, on its own tab.</summary>
+    public void Click(string name)
+    {
+        var button = Get<Button>(name);
+        Control page = button;
+        while (!(page is TabPage))
+            page = page.Parent;
+        Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
+        Application.DoEvents();
+        button.PerformClick();
+    }
+
+    /// <summary>Runs the program's timers until the condition holds.</summary>
+    public void Until(Func<bool> condition, int seconds = 20)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!condition())
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out");
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    public static float Float(short[] words, int at)
+    {
+        var bytes = new byte[4];
+        BitConverter.GetBytes(words[at]).CopyTo(bytes, 0);
+        BitConverter.GetBytes(words[at + 1]).CopyTo(bytes, 2);
+        return BitConverter.ToSingle(bytes, 0);
+    }
+
+    public void Dispose()
+    {
+        Get<System.Windows.Forms.Timer>("timer1").Enabled = false;
+        Until(() => !Get<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+        Get<System.IO.Ports.SerialPort>("SerialPort").Close();
+        Form.Dispose();
+        socat.Kill();
+        socat.WaitForExit();
+        Directory.Delete(Folder, true);
+    }
+}
