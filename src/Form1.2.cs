@@ -388,10 +388,10 @@ namespace DDC_cofigurator_control_software
         {
             //update calculate input
             Globals.PreSelectedCalcualteInput = 0;
-            // Because the marker is already 0, the change event from this line takes the
-            // same-channel path.
-            CbCalculateChannel.SelectedIndex = 0;
             CbCalculateFunction.SelectedIndex = (int)Globals.PointDataWrite[336];
+            // Because the marker is already 0, the change event from this line takes the
+            // same-channel path and stores the function just shown back into word 336.
+            CbCalculateChannel.SelectedIndex = 0;
 
             //relay home page
             Globals.PreSelectDO = 0;
@@ -435,7 +435,7 @@ namespace DDC_cofigurator_control_software
             CbAOControlMode.SelectedIndex = (int)Globals.PointDataWrite[621];
             TbAODelayON.Text = Globals.PointDataWrite[622].ToString();
             TbAODelayOFF.Text = Globals.PointDataWrite[623].ToString();
-
+            CbAOControlEnable.SelectedIndex = (int)Globals.PointDataWrite[624];
 
             //update delay on and off
             TbRelayDelayON.Text = Globals.PointDataWrite[354].ToString();
@@ -448,10 +448,10 @@ namespace DDC_cofigurator_control_software
             TbRelayDelayTurn.Text = Globals.PointDataWrite[357].ToString();
 
             //update schedule
-            CbScheduleHour.SelectedIndex = 0;
-            CbScheduleDelay.SelectedIndex = 0;
             Globals.PreselectScheduleDelay = 0;
             Globals.PreselectSchedulehour = 0;
+            CbScheduleHour.SelectedIndex = 0;
+            CbScheduleDelay.SelectedIndex = 0;
             TbScheduleStartTime.Text = GetTextValue(Globals.PointDataWrite[913]);
             TbScheduleActiveTime.Text = GetTextValue(Globals.PointDataWrite[914]);
             TbScheduleDelayTime.Text = GetTextValue(Globals.PointDataWrite[929]);

@@ -700,9 +700,9 @@ namespace DDC_cofigurator_control_software
                         loaded = XDocument.Load(reader);
                     }
                     XElement node;
-                    // Only entries 0 to 931 are read back, while the save writes 0 to 932. Entries
-                    // are matched by their No element, so their order in the file does not matter.
-                    for (int pointCount = 0; pointCount < 932; pointCount++)
+                    // Entries 0 to 932 are read back, as the save writes them. Entries are matched
+                    // by their No element, so their order in the file does not matter.
+                    for (int pointCount = 0; pointCount < 933; pointCount++)
                     {
                         node = loaded.Descendants("CONFIG").Where(arg => (int)(arg.Element("No")) == pointCount).FirstOrDefault();
 

@@ -924,6 +924,7 @@ namespace DDC_cofigurator_control_software
             "Hour 7",
             "Hour 8"});
             this.CbScheduleHour.Location = new System.Drawing.Point(130, 20);
+            this.CbScheduleHour.SelectedIndexChanged += new System.EventHandler(this.CbScheduleHour_SelectedIndexChanged);
             this.label96.AutoSize = true;
             this.label96.Location = new System.Drawing.Point(8, 50);
             this.label96.Text = "Start time";
@@ -944,6 +945,7 @@ namespace DDC_cofigurator_control_software
             "Delay 3",
             "Delay 4"});
             this.CbScheduleDelay.Location = new System.Drawing.Point(130, 101);
+            this.CbScheduleDelay.SelectedIndexChanged += new System.EventHandler(this.CbScheduleDelay_SelectedIndexChanged);
             this.label99.AutoSize = true;
             this.label99.Location = new System.Drawing.Point(8, 131);
             this.label99.Text = "Delay time";
@@ -957,6 +959,7 @@ namespace DDC_cofigurator_control_software
             this.TbUpdateTime.Location = new System.Drawing.Point(130, 182);
             this.TbUpdateTime.Size = new System.Drawing.Size(100, 23);
             this.TbUpdateTime.Text = "Update time";
+            this.TbUpdateTime.Click += new System.EventHandler(this.TbUpdateTime_Click);
             this.label89.AutoSize = true;
             this.label89.Location = new System.Drawing.Point(8, 214);
             this.label89.Text = "Controller time";

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -85,6 +87,49 @@ sealed class Rig : IDisposable
         Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
         Application.DoEvents();
         button.PerformClick();
+    }
+
+    public void ReadDDC()
+    {
+        Click("BtReadDDC");
+        Until(() => Text("TbGlobalStatus").Contains("Read Data Completed!"));
+    }
+
+    /// <summary>
+    /// Clicks the button and answers the modal windows it opens, as a user does: a file dialog
+    /// gets the path, a message box is read and closed. Returns the message, if one was shown.
+    /// </summary>
+    public string Answer(string button, string path)
+    {
+        string message = null;
+        Form answered = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (sender, e) =>
+        {
+            var window = Application.OpenForms[Application.OpenForms.Count - 1];
+            if (window == Form || window == answered)
+                return;
+            answered = window;
+            var text = window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (text != null)
+            {
+                message = (string)text.GetValue(window);
+                window.Close();
+                return;
+            }
+            var controls = Descendants(window).ToList();
+            controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        };
+        timer.Start();
+        Click(button);
+        timer.Dispose();
+        return message;
+    }
+
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 
     /// <summary>Runs the program's timers until the condition holds.</summary>
