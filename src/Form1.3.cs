@@ -174,8 +174,8 @@ namespace DDC_cofigurator_control_software
                 {
                     Globals.DisplayStatusPoint = "";
                     Globals.Progress = 0;
-                    // The block count comes from the point count already held in
-                    // PointListConfig[1], before this read refreshes it. It is 7 registers per
+                    // The block count comes from the point count held in PointListConfig[1], and
+                    // again from the count that the first block brings. It is 7 registers per
                     // point plus 2, divided into blocks of 100, plus one more block. For example,
                     // 30 points gives 212 / 100 + 1 = 3 blocks (registers 0 to 299), and 14 points
                     // gives 100 / 100 + 1 = 2 blocks.
@@ -222,6 +222,7 @@ namespace DDC_cofigurator_control_software
                                 {
                                     Globals.PointListConfig[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
                                 }
+                                Num = (Globals.PointListConfig[1] * 7 + 2) / 100 + 1;
                             }
                         }
                         Globals.Progress = phase * 100 / Num;

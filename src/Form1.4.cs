@@ -1,6 +1,10 @@
 using System;
 using System.IO.Ports;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
 
 namespace DDC_cofigurator_control_software
 {
@@ -28,6 +32,108 @@ namespace DDC_cofigurator_control_software
             // The background worker sends register 934 on its next run and clears the flag.
             Globals.PointDataWrite[Globals.Write_Set_Time] = GetTimeValue(TbUpdateHour.Text);
             Globals.Need2SetTime = true;
+        }
+        //***********************************************************
+        //**********Grow point table when number of points changes***********************
+        //***********************************************************
+        private void TbNumberOfPoint_TextChanged(object sender, EventArgs e)
+        {
+            int count;
+            if (int.TryParse(TbNumberOfPoint.Text, out count))
+            {
+                AddPointListRows(Math.Min(count, Globals.Write_MAX_Point_Count));
+            }
+        }
+        //***********************************************************
+        //**********Read point list inside device ***********************
+        //***********************************************************
+        private void BtLoadPoint_Click(object sender, EventArgs e)
+        {
+            // The table, the count and the baud are filled by timer1_Tick once the read is done.
+            Globals.NeedReadPointList = true;
+        }
+        //***********************************************************
+        //**********Write point list inside device ***********************
+        //***********************************************************
+        private void BtUpdatePoint_Click(object sender, EventArgs e)
+        {
+            // The inverse of update_pointlist_to_table: 7 words a point from 2 in PointListConfig,
+            // value and status 3 words a point from 1000 in PointDataWrite.
+            int count = Math.Min(int.Parse(TbNumberOfPoint.Text), TablePointList.RowCount);
+            Globals.PointListConfig[Globals.Write_MasterBaud] = (short)CbRemoteBaud.SelectedIndex;
+            Globals.PointListConfig[Globals.Write_POINT_Count] = (short)count;
+            for (int i = 0; i < count; i++)
+            {
+                DataGridViewCellCollection cells = TablePointList.Rows[i].Cells;
+                for (int k = 0; k < Globals.Write_POINT_NO_PARA; k++)
+                {
+                    Globals.PointListConfig[Globals.Write_POINT_ADDRESS1 + i * Globals.Write_POINT_NO_PARA + k] = short.Parse(cells[1 + k].Value.ToString());
+                }
+                UpdateData2Buffer(cells[8].Value.ToString(), Globals.Write_Point_ValueA + i * 3, 1);
+                Globals.PointDataWrite[Globals.Write_Point_Status + i * 3] = short.Parse(cells[9].Value.ToString());
+            }
+            Globals.NeedWritePointList = true;
+        }
+        //***********************************************************
+        //**********Save point list to XML file on PC ***********************
+        //***********************************************************
+        private void BtSaveFile_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.FileName = "PointList.xml";
+            DialogResult result = saveFileDialog1.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                using (XmlTextWriter xmlWriter = new XmlTextWriter(saveFileDialog1.FileName, Encoding.UTF8))
+                {
+                    xmlWriter.WriteStartDocument(true);
+                    xmlWriter.Formatting = Formatting.Indented;
+                    xmlWriter.Indentation = 2;
+                    xmlWriter.WriteStartElement("Table");
+                    foreach (DataGridViewRow row in TablePointList.Rows)
+                    {
+                        string[] cells = row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray();
+                        createModbusPointNode(cells[0], cells[1], cells[2], cells[3], cells[4], cells[5], cells[6], cells[7], cells[8], cells[9], xmlWriter);
+                    }
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteEndDocument();
+                }
+            }
+        }
+        //***********************************************************
+        //**********Load point list from XML file on PC ***********************
+        //***********************************************************
+        private void BtLoadFile_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.FileName = "PointList.xml";
+            DialogResult result = openFileDialog1.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                try
+                {
+                    XDocument loaded;
+                    XmlReaderSettings settings = new XmlReaderSettings();
+                    settings.DtdProcessing = DtdProcessing.Prohibit;
+                    settings.XmlResolver = null;
+                    using (XmlReader reader = XmlReader.Create(openFileDialog1.FileName, settings))
+                    {
+                        loaded = XDocument.Load(reader);
+                    }
+                    // Each POINTLIST element must hold all ten fields that createModbusPointNode writes.
+                    string[] fields = { "No", "ModbusAddress", "ModbusRegType", "ModbusRegID", "ModbusDataType",
+                        "ModbusInternalID", "ModbusReadWrite", "ModbusScale10x", "ModbusValue", "ModbusStatus" };
+                    string[][] points = loaded.Descendants("POINTLIST").Select(point => fields.Select(field => point.Element(field).Value).ToArray()).ToArray();
+                    TablePointList.Rows.Clear();
+                    foreach (string[] point in points)
+                    {
+                        TablePointList.Rows.Add(point);
+                    }
+                    TbNumberOfPoint.Text = points.Length.ToString();
+                }
+                catch
+                {
+                    MessageBox.Show("Wrong config file");
+                }
+            }
         }
     }
 }

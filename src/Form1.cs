@@ -517,7 +517,6 @@ namespace DDC_cofigurator_control_software
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            int k;
             // Setting SelectedIndex to 0 requires each combo box to already hold at least one item
             // from the designer. An empty list throws ArgumentOutOfRangeException during load.
             CbUISelectPin.SelectedIndex = 0;
@@ -573,14 +572,20 @@ namespace DDC_cofigurator_control_software
             
             // Same three-item requirement as the connection baud list.
             CbRemoteBaud.SelectedIndex = 2;
-            // Brings the point table up to PointListConfig[1] rows. Rows that already exist keep
+            AddPointListRows(Globals.PointListConfig[1]);
+        }
+
+        private void AddPointListRows(int count)
+        {
+            int k;
+            // Brings the point table up to count rows. Rows that already exist keep
             // their cells and only get renumbered from 1. A count of zero or less leaves the table
             // as it is.
-            for (k = 0; k < (Globals.PointListConfig[1]); k++)
+            for (k = 0; k < (count); k++)
             {
                 // A default row is added only for an index the table does not have yet. Rows
                 // beyond the configured count are never removed here.
-                if (TablePointList.RowCount < Globals.PointListConfig[1] && TablePointList.RowCount <= k)
+                if (TablePointList.RowCount < count && TablePointList.RowCount <= k)
                 {
                     // Ten values, one per column in the table's column order. The array length
                     // must match the column count.
