@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -134,6 +135,60 @@ namespace DDC_cofigurator_control_software
                     MessageBox.Show("Wrong config file");
                 }
             }
+        }
+        //***********************************************************
+        //**********Start data logger ***********************
+        //***********************************************************
+        private void BtLogStart_Click(object sender, EventArgs e)
+        {
+            // The cycle is given in seconds.
+            Globals.Writinglog = true;
+            LogTimer.Interval = (int)(float.Parse(TbLogTimeCycle.Text) * 1000);
+            LogTimer.Enabled = true;
+        }
+        //***********************************************************
+        //**********Pause data logger ***********************
+        //***********************************************************
+        private void BtLogPause_Click(object sender, EventArgs e)
+        {
+            Globals.Writinglog = false;
+            LogTimer.Enabled = false;
+        }
+        //***********************************************************
+        //**********Choose folder of data log ***********************
+        //***********************************************************
+        private void BtLogFolder_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
+            {
+                if (folderDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // The new file starts with its own header.
+                    Globals.FileNameCSV = Path.Combine(folderDialog.SelectedPath, "Datalog");
+                    Globals.CSV_IndexRow = 0;
+                }
+            }
+        }
+        //***********************************************************
+        //**********Append live values to data log ***********************
+        //***********************************************************
+        private void LogTimer_Tick(object sender, EventArgs e)
+        {
+            // Actual UI01-12, AO01-04 and DO01-06, as the Monitoring tab shows them.
+            TextBox[] titles = { TbLogUI01, TbLogUI02, TbLogUI03, TbLogUI04, TbLogUI05, TbLogUI06, TbLogUI07, TbLogUI08,
+                TbLogUI09, TbLogUI10, TbLogUI11, TbLogUI12, TbLogAO01, TbLogAO02, TbLogAO03, TbLogAO04,
+                TbLogDO01, TbLogDO02, TbLogDO03, TbLogDO04, TbLogDO05, TbLogDO06 };
+            string[] values = Enumerable.Range(0, 12).Select(k => GetFloatValue(24 + 2 * k, Globals.PointDataRead))
+                .Concat(Enumerable.Range(86, 4).Concat(Enumerable.Range(80, 6)).Select(k => Globals.PointDataRead[k].ToString())).ToArray();
+            using (StreamWriter writer = File.AppendText(Globals.FileNameCSV + ".csv"))
+            {
+                if (Globals.CSV_IndexRow == 0)
+                {
+                    writer.WriteLine("No,Time," + string.Join(",", titles.Select(title => title.Text)));
+                }
+                writer.WriteLine(Globals.CSV_IndexRow + "," + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + string.Join(",", values));
+            }
+            Globals.CSV_IndexRow++;
         }
     }
 }

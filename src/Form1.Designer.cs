@@ -1596,15 +1596,19 @@ namespace DDC_cofigurator_control_software
             this.TbLogTimeCycle.Text = "1";
             this.BtLogStart.Location = new System.Drawing.Point(8, 50);
             this.BtLogStart.Text = "Start";
+            this.BtLogStart.Click += new System.EventHandler(this.BtLogStart_Click);
             this.BtLogPause.Location = new System.Drawing.Point(89, 50);
             this.BtLogPause.Text = "Pause";
+            this.BtLogPause.Click += new System.EventHandler(this.BtLogPause_Click);
             this.BtLogFolder.Location = new System.Drawing.Point(170, 50);
             this.BtLogFolder.Text = "Folder";
+            this.BtLogFolder.Click += new System.EventHandler(this.BtLogFolder_Click);
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             this.TimerUpdateScreen.Enabled = true;
             this.TimerUpdateScreen.Interval = 500;
             this.TimerUpdateScreen.Tick += new System.EventHandler(this.TimerUpdateScreen_Tick);
+            this.LogTimer.Tick += new System.EventHandler(this.LogTimer_Tick);
             // 
             // Form1
             // 

@@ -144,6 +144,17 @@ sealed class Rig : IDisposable
         }
     }
 
+    /// <summary>Runs the program's timers for a while.</summary>
+    public void Run(int milliseconds)
+    {
+        var clock = Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < milliseconds)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
     public static float Float(short[] words, int at)
     {
         var bytes = new byte[4];
