@@ -24,8 +24,7 @@ public class ConfigurationTests
             rig.Set("CbScheduleDelay", 1);
             rig.Set("CbScheduleDelay", 3);
             Assert.Equal("00:45", rig.Text("TbScheduleDelayTime"));
-            rig.Click("BtWriteDDC");
-            rig.Until(() => rig.Text("TbGlobalStatus").Contains("Write Data Completed!"));
+            rig.WriteDDC();
             var holding = rig.Controller.Holding;
             Assert.Equal(new short[] { 450, 135 }, new[] { holding[917], holding[918] });
             Assert.Equal(18 * 60, holding[923]);

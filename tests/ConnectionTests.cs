@@ -48,8 +48,7 @@ public class ConnectionTests
             holding[913] = 450;
             holding[929] = 45;
             rig.Connect();
-            rig.Click("BtReadDDC");
-            rig.Until(() => rig.Text("TbGlobalStatus").Contains("Read Data Completed!") && !Globals.Need2UpdateConfigDataFormDDC);
+            rig.ReadDDC();
             Assert.Equal(100, rig.Get<ProgressBar>("progressBar1").Value);
             Assert.Equal(2, rig.Get<ComboBox>("CbUIType").SelectedIndex);
             Assert.Equal("1.50", rig.Text("TbUICalib"));
@@ -81,8 +80,7 @@ public class ConnectionTests
             rig.Set("TbRelaySetpoint", "23.5");
             rig.Set("CbRelaySetDOPin", 0);
             rig.Set("CbPowerON", 1);
-            rig.Click("BtWriteDDC");
-            rig.Until(() => rig.Text("TbGlobalStatus").Contains("Write Data Completed!"));
+            rig.WriteDDC();
             var holding = rig.Controller.Holding;
             Assert.Equal(100f, Rig.Float(holding, 2 * 12 + 9));
             Assert.Equal(0.5f, Rig.Float(holding, 1));

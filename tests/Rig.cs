@@ -95,6 +95,12 @@ sealed class Rig : IDisposable
         Until(() => Text("TbGlobalStatus").Contains("Read Data Completed!"));
     }
 
+    public void WriteDDC()
+    {
+        Click("BtWriteDDC");
+        Until(() => Text("TbGlobalStatus").Contains("Write Data Completed!"));
+    }
+
     /// <summary>
     /// Clicks the button and answers the modal windows it opens, as a user does: a file dialog
     /// gets the path, a message box is read and closed. Returns the message, if one was shown.
