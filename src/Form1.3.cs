@@ -690,16 +690,7 @@ namespace DDC_cofigurator_control_software
                 string filename = openFileDialog1.FileName;
                 try
                 {
-                    XDocument loaded;
-                    XmlReaderSettings settings = new XmlReaderSettings();
-                    // Prohibiting DTDs and clearing the resolver stops the file from pulling in a
-                    // DTD or outside resources while it is parsed.
-                    settings.DtdProcessing = DtdProcessing.Prohibit;
-                    settings.XmlResolver = null;
-                    using (XmlReader reader = XmlReader.Create(filename, settings))
-                    {
-                        loaded = XDocument.Load(reader);
-                    }
+                    XDocument loaded = LoadXmlFile(filename);
                     XElement node;
                     // Entries 0 to 932 are read back, as the save writes them. Entries are matched
                     // by their No element, so their order in the file does not matter.
@@ -720,6 +711,20 @@ namespace DDC_cofigurator_control_software
                 }
             }
 
+        }
+        private XDocument LoadXmlFile(string filename)
+        {
+            XDocument loaded;
+            XmlReaderSettings settings = new XmlReaderSettings();
+            // Prohibiting DTDs and clearing the resolver stops the file from pulling in a
+            // DTD or outside resources while it is parsed.
+            settings.DtdProcessing = DtdProcessing.Prohibit;
+            settings.XmlResolver = null;
+            using (XmlReader reader = XmlReader.Create(filename, settings))
+            {
+                loaded = XDocument.Load(reader);
+            }
+            return loaded;
         }
         //***********************************************************
         //**********Convert from string to BacnetID***********************
@@ -801,23 +806,33 @@ namespace DDC_cofigurator_control_software
             if (result == DialogResult.OK)
             {
                 string filename = saveFileDialog1.FileName;
-                using (XmlTextWriter xmlWriter = new XmlTextWriter(filename,
-                                                       Encoding.UTF8))
+                WriteXmlTable(filename, xmlWriter =>
                 {
-                    xmlWriter.WriteStartDocument(true);
-                    xmlWriter.Formatting = Formatting.Indented;
-                    xmlWriter.Indentation = 2;
-                    xmlWriter.WriteStartElement("Table");
                     // Writes one CONFIG entry per register from 0 to 932, using the index as both
                     // No and REG.
                     for (int i = 0; i < 933; i++)
                     {
                         createNode(Convert.ToString(i), Convert.ToString(i),Globals.PointDataWrite[i].ToString(), xmlWriter);
                     }
-                    xmlWriter.WriteEndElement();
-                    xmlWriter.WriteEndDocument();
-                    xmlWriter.Close();
-                }
+                });
+            }
+        }
+        /// <summary>
+        /// Writes one Table element, with the nodes that writeNodes writes, as an indented XML file.
+        /// </summary>
+        private void WriteXmlTable(string filename, Action<XmlTextWriter> writeNodes)
+        {
+            using (XmlTextWriter xmlWriter = new XmlTextWriter(filename,
+                                                   Encoding.UTF8))
+            {
+                xmlWriter.WriteStartDocument(true);
+                xmlWriter.Formatting = Formatting.Indented;
+                xmlWriter.Indentation = 2;
+                xmlWriter.WriteStartElement("Table");
+                writeNodes(xmlWriter);
+                xmlWriter.WriteEndElement();
+                xmlWriter.WriteEndDocument();
+                xmlWriter.Close();
             }
         }
         private void createNode(string NoText, string NameText, string ValueText, XmlTextWriter writer)

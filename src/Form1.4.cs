@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using System.Xml.Linq;
 
 namespace DDC_cofigurator_control_software
@@ -84,20 +82,14 @@ namespace DDC_cofigurator_control_software
             DialogResult result = saveFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                using (XmlTextWriter xmlWriter = new XmlTextWriter(saveFileDialog1.FileName, Encoding.UTF8))
+                WriteXmlTable(saveFileDialog1.FileName, xmlWriter =>
                 {
-                    xmlWriter.WriteStartDocument(true);
-                    xmlWriter.Formatting = Formatting.Indented;
-                    xmlWriter.Indentation = 2;
-                    xmlWriter.WriteStartElement("Table");
                     foreach (DataGridViewRow row in TablePointList.Rows)
                     {
                         string[] cells = row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray();
                         createModbusPointNode(cells[0], cells[1], cells[2], cells[3], cells[4], cells[5], cells[6], cells[7], cells[8], cells[9], xmlWriter);
                     }
-                    xmlWriter.WriteEndElement();
-                    xmlWriter.WriteEndDocument();
-                }
+                });
             }
         }
         //***********************************************************
@@ -111,14 +103,7 @@ namespace DDC_cofigurator_control_software
             {
                 try
                 {
-                    XDocument loaded;
-                    XmlReaderSettings settings = new XmlReaderSettings();
-                    settings.DtdProcessing = DtdProcessing.Prohibit;
-                    settings.XmlResolver = null;
-                    using (XmlReader reader = XmlReader.Create(openFileDialog1.FileName, settings))
-                    {
-                        loaded = XDocument.Load(reader);
-                    }
+                    XDocument loaded = LoadXmlFile(openFileDialog1.FileName);
                     // Each POINTLIST element must hold all ten fields that createModbusPointNode writes.
                     string[] fields = { "No", "ModbusAddress", "ModbusRegType", "ModbusRegID", "ModbusDataType",
                         "ModbusInternalID", "ModbusReadWrite", "ModbusScale10x", "ModbusValue", "ModbusStatus" };
