@@ -570,6 +570,12 @@ namespace DDC_cofigurator_control_software
         {
             if (BtConnect.Text == "Connect")
             {
+                // The address must parse as a byte, 0–255; otherwise nothing changes.
+                byte address;
+                if (!Byte.TryParse(TbConnectAddress.Text, out address))
+                {
+                    return;
+                }
                 BtConnect.Text = "Disconnect";
                 timer1.Enabled = true;
                 timer1.Interval = 500;
@@ -580,8 +586,7 @@ namespace DDC_cofigurator_control_software
                     Globals.SavedComport = CbConnectComport.SelectedItem.ToString();
                 }
                 Globals.SavedBaurate = CbConnectBaud.SelectedItem.ToString();
-                // The address must parse as a byte, 0–255.
-                Globals.SavedAddress = Byte.Parse(TbConnectAddress.Text);
+                Globals.SavedAddress = address;
 
                 Globals.ConnectedStatus = true;
 
@@ -625,7 +630,7 @@ namespace DDC_cofigurator_control_software
             Globals.WriteBuffer[5] = (1);
             Globals.WriteBuffer[6] = 2;
             Globals.WriteBuffer[8] = System.Convert.ToByte(WriteValue & 0xFF);
-            Globals.WriteBuffer[7] = System.Convert.ToByte(WriteValue >> 8);
+            Globals.WriteBuffer[7] = System.Convert.ToByte((WriteValue >> 8) & 0xFF);
             // The CRC goes out low byte first (byte 9), then high byte (byte 10), the reverse of
             // the register and value fields.
             Globals.WriteBuffer[9] = System.Convert.ToByte(ModRTU_CRC(Globals.WriteBuffer, 9) & 0x00ff);

@@ -83,6 +83,7 @@ namespace DDC_cofigurator_control_software
                             catch
                             {
                                 Globals.GlobalStatus = Globals.GlobalStatus + "\r\n Read config Time out phase " + phase.ToString();
+                                Array.Clear(Globals.ReadBuffer, 0, Globals.ReadBuffer.Length);
                             }
                             // The reply to a 100-register read is address, function, byte count,
                             // 200 data bytes and a 2-byte CRC, 205 bytes in all, so the CRC covers
@@ -215,6 +216,7 @@ namespace DDC_cofigurator_control_software
                             {
                                 Globals.DisplayStatusPoint = Globals.DisplayStatusPoint + " Receive Time out phase " + phase.ToString();
                                 Globals.GlobalStatus = Globals.GlobalStatus + "\r\n Fail to update point phase " + phase.ToString();
+                                Array.Clear(Globals.ReadBuffer, 0, Globals.ReadBuffer.Length);
                             }
                             if (Convert.ToByte(ModRTU_CRC(Globals.ReadBuffer, 203) & 0x00FF) == Globals.ReadBuffer[203] && Convert.ToByte((ModRTU_CRC(Globals.ReadBuffer, 203) & 0xFF00) >> 8) == Globals.ReadBuffer[204])
                             {
@@ -266,6 +268,7 @@ namespace DDC_cofigurator_control_software
                             catch
                             {
                                 Globals.GlobalStatus = Globals.GlobalStatus + "\r\n Read config Time out phase " + phase.ToString();
+                                Array.Clear(Globals.ReadBuffer, 0, Globals.ReadBuffer.Length);
                             }
                             if (Convert.ToByte(ModRTU_CRC(Globals.ReadBuffer, 203) & 0x00FF) == Globals.ReadBuffer[203] && Convert.ToByte((ModRTU_CRC(Globals.ReadBuffer, 203) & 0xFF00) >> 8) == Globals.ReadBuffer[204])
                             {

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using DDC_cofigurator_control_software;
 using Xunit;
 
 public class ConfigurationTests
@@ -38,6 +39,10 @@ public class ConfigurationTests
         using (var rig = new Rig())
         {
             rig.Connect();
+            rig.Set("TbUpdateHour", "-1:30");
+            rig.Click("TbUpdateTime");
+            rig.Until(() => !Globals.Need2SetTime);
+            Assert.Equal(-30, rig.Controller.Holding[934]);
             rig.Set("TbUpdateHour", "10:30");
             rig.Click("TbUpdateTime");
             rig.Until(() => rig.Text("LbTime1") == "10 : 30");

@@ -65,6 +65,21 @@ public class ConnectionTests
     }
 
     [Fact]
+    public void ReadDDCKeepsTheBlockWhoseReplyIsLost()
+    {
+        using (var rig = new Rig(lost: request => request[1] == 3 && request[2] == 0 && request[3] == 100))
+        {
+            rig.Controller.Holding[50] = 1234;
+            short before = Globals.PointDataWrite[150];
+            rig.Connect();
+            rig.ReadDDC();
+            Assert.Contains("Read config Time out phase 1", rig.Text("TbGlobalStatus"));
+            Assert.Equal(1234, Globals.PointDataWrite[50]);
+            Assert.Equal(before, Globals.PointDataWrite[150]);
+        }
+    }
+
+    [Fact]
     public void WriteDDCStoresTheEditsOfEveryPinInTheController()
     {
         using (var rig = new Rig())
@@ -129,6 +144,10 @@ public class ConnectionTests
     {
         using (var rig = new Rig())
         {
+            rig.Connect("");
+            Assert.Equal("Connect", rig.Text("BtConnect"));
+            Assert.False(rig.Get<System.Windows.Forms.Timer>("timer1").Enabled);
+            Assert.True(rig.Get<TextBox>("TbConnectAddress").Enabled);
             rig.Connect("2");
             rig.Until(() => Globals.DisplayStatusOverview == " Receive Time out");
         }

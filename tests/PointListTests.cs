@@ -73,6 +73,27 @@ public class PointListTests
     }
 
     [Fact]
+    public void LoadPointKeepsTheBlocksWhoseRepliesAreLost()
+    {
+        using (var rig = new Rig(lost: request => request[1] == 25 && request[3] == 100 || request[1] == 3 && request[2] == 3 && request[3] == 232))
+        {
+            var points = rig.Controller.PointList;
+            points[1] = 30;
+            for (int i = 0; i < 30; i++)
+                points[2 + i * 7] = (short)(100 + i);
+            var block = Globals.PointListConfig.Skip(100).Take(100).ToArray();
+            var registers = Globals.PointDataWrite.Skip(1000).Take(100).ToArray();
+            rig.Connect();
+            rig.Click("BtLoadPoint");
+            rig.Until(() => rig.Text("LbPointStatus").Contains("Read Data Completed!") && !Globals.Need2UpdateConfigTablePointlist);
+            Assert.Contains("Receive Time out phase 1", rig.Text("LbPointStatus"));
+            Assert.Equal("129", Row(rig, 29)[1]);
+            Assert.Equal(block, Globals.PointListConfig.Skip(100).Take(100));
+            Assert.Equal(registers, Globals.PointDataWrite.Skip(1000).Take(100));
+        }
+    }
+
+    [Fact]
     public void ASavedPointListLoadsBack()
     {
         using (var rig = new Rig(standIn: false))

@@ -26,7 +26,8 @@ sealed class Rig : IDisposable
     public string ControllerEnd { get { return Path.Combine(Folder, "controller"); } }
     readonly Process socat;
 
-    public Rig(bool standIn = true)
+    /// <param name="lost">The requests whose replies the stand-in's line loses.</param>
+    public Rig(bool standIn = true, Func<byte[], bool> lost = null)
     {
         Directory.CreateDirectory(Folder);
         File.WriteAllText(LiveValues, "");
@@ -37,7 +38,9 @@ sealed class Rig : IDisposable
         if (standIn)
         {
             Controller = new Controller(1, LiveValues);
-            var line = OpenControllerEnd();
+            Stream line = OpenControllerEnd();
+            if (lost != null)
+                line = new LossyLine(line, lost);
             new Thread(() => { try { Controller.Serve(line); } catch (IOException) { } }) { IsBackground = true }.Start();
         }
         Form.Show();
@@ -179,4 +182,39 @@ sealed class Rig : IDisposable
         socat.WaitForExit();
         Directory.Delete(Folder, true);
     }
+}
+
+/// <summary>The controller's end of the line, losing the replies to the requests it is told to.</summary>
+sealed class LossyLine : Stream
+{
+    readonly Stream line;
+    readonly Func<byte[], bool> lost;
+    byte[] request;
+
+    public LossyLine(Stream line, Func<byte[], bool> lost)
+    {
+        this.line = line;
+        this.lost = lost;
+    }
+
+    public override int Read(byte[] buffer, int offset, int count)
+    {
+        request = buffer;
+        return line.Read(buffer, offset, count);
+    }
+
+    public override void Write(byte[] buffer, int offset, int count)
+    {
+        if (!lost(request))
+            line.Write(buffer, offset, count);
+    }
+
+    public override void Flush() { line.Flush(); }
+    public override bool CanRead { get { return true; } }
+    public override bool CanSeek { get { return false; } }
+    public override bool CanWrite { get { return true; } }
+    public override long Length { get { throw new NotSupportedException(); } }
+    public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+    public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+    public override void SetLength(long value) { throw new NotSupportedException(); }
 }
