@@ -175,7 +175,7 @@ namespace DDC_cofigurator_control_software
             this.TbScheduleDelayTime = new System.Windows.Forms.TextBox();
             this.label88 = new System.Windows.Forms.Label();
             this.TbUpdateHour = new System.Windows.Forms.TextBox();
-            this.TbUpdateTime = new System.Windows.Forms.Button();
+            this.BtUpdateTime = new System.Windows.Forms.Button();
             this.label89 = new System.Windows.Forms.Label();
             this.LbTime1 = new System.Windows.Forms.Label();
             this.groupBox27 = new System.Windows.Forms.GroupBox();
@@ -904,7 +904,7 @@ namespace DDC_cofigurator_control_software
             this.groupBox53.Controls.Add(this.TbScheduleDelayTime);
             this.groupBox53.Controls.Add(this.label88);
             this.groupBox53.Controls.Add(this.TbUpdateHour);
-            this.groupBox53.Controls.Add(this.TbUpdateTime);
+            this.groupBox53.Controls.Add(this.BtUpdateTime);
             this.groupBox53.Controls.Add(this.label89);
             this.groupBox53.Controls.Add(this.LbTime1);
             this.groupBox53.Location = new System.Drawing.Point(272, 333);
@@ -956,10 +956,10 @@ namespace DDC_cofigurator_control_software
             this.label88.Text = "Set clock to";
             this.TbUpdateHour.Location = new System.Drawing.Point(130, 155);
             this.TbUpdateHour.Text = "00:00";
-            this.TbUpdateTime.Location = new System.Drawing.Point(130, 182);
-            this.TbUpdateTime.Size = new System.Drawing.Size(100, 23);
-            this.TbUpdateTime.Text = "Update time";
-            this.TbUpdateTime.Click += new System.EventHandler(this.TbUpdateTime_Click);
+            this.BtUpdateTime.Location = new System.Drawing.Point(130, 182);
+            this.BtUpdateTime.Size = new System.Drawing.Size(100, 23);
+            this.BtUpdateTime.Text = "Update time";
+            this.BtUpdateTime.Click += new System.EventHandler(this.BtUpdateTime_Click);
             this.label89.AutoSize = true;
             this.label89.Location = new System.Drawing.Point(8, 214);
             this.label89.Text = "Controller time";

@@ -26,7 +26,7 @@ namespace DDC_cofigurator_control_software
         //***********************************************************
         //**********Set time of device ***********************
         //***********************************************************
-        private void TbUpdateTime_Click(object sender, EventArgs e)
+        private void BtUpdateTime_Click(object sender, EventArgs e)
         {
             // The background worker sends register 934 on its next run and clears the flag.
             Globals.PointDataWrite[Globals.Write_Set_Time] = GetTimeValue(TbUpdateHour.Text);

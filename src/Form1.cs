@@ -356,7 +356,7 @@ namespace DDC_cofigurator_control_software
         private Label label98;
         private TextBox TbScheduleDelayTime;
         private GroupBox groupBox56;
-        private Button TbUpdateTime;
+        private Button BtUpdateTime;
         private Label label88;
         private TextBox TbUpdateHour;
         private ComboBox CbScheduleHour;
@@ -435,10 +435,10 @@ namespace DDC_cofigurator_control_software
             }
         }
 
-        string GetFloatValue(int position, Int16[] WriteBuffer)
+        string GetFloatValue(int position, Int16[] buffer)
         {
             float temp_float;
-            temp_float = GetFloatFromInt16(WriteBuffer[position], WriteBuffer[position + 1]);
+            temp_float = GetFloatFromInt16(buffer[position], buffer[position + 1]);
             // Checking both signs is needed because C#'s % keeps the sign of the left operand. For
             // -2.5 the first test gives -500, which is not above zero, but the negated test gives
             // 500. Values with a fraction print with two decimals ("2.50") and whole values print

@@ -40,11 +40,11 @@ public class ConfigurationTests
         {
             rig.Connect();
             rig.Set("TbUpdateHour", "-1:30");
-            rig.Click("TbUpdateTime");
+            rig.Click("BtUpdateTime");
             rig.Until(() => !Globals.Need2SetTime);
             Assert.Equal(-30, rig.Controller.Holding[934]);
             rig.Set("TbUpdateHour", "10:30");
-            rig.Click("TbUpdateTime");
+            rig.Click("BtUpdateTime");
             rig.Until(() => rig.Text("LbTime1") == "10 : 30");
             Assert.StartsWith("10 : 30 : ", rig.Text("LbTime"));
             Assert.Equal(630, rig.Controller.Holding[934]);
