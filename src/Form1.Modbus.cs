@@ -94,7 +94,7 @@ namespace DDC_cofigurator_control_software
                             {
                                 for (int i = 0; i < 100; i++)
                                 {
-                                    Globals.PointDataWrite[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
+                                    Globals.PointDataWrite[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                 }
 
                             }
@@ -144,7 +144,7 @@ namespace DDC_cofigurator_control_software
                                 SerialPort.DiscardInBuffer();
                                 SerialPort.DiscardOutBuffer();
                                 SerialPort.Write(Globals.WriteBuffer, 0, 209);
-                                Globals.Test1 = Convert.ToString(ByteArrayToString(Globals.WriteBuffer));
+                                Globals.Test1 = ByteArrayToString(Globals.WriteBuffer);
                             }
                             catch { }
                             System.Threading.Thread.Sleep(Globals.delay_time);
@@ -153,7 +153,7 @@ namespace DDC_cofigurator_control_software
                             {
 
                                 SerialPort.Read(Globals.ReadBuffer, 0, 209);
-                                Globals.Test2 = Convert.ToString(ByteArrayToString(Globals.ReadBuffer));
+                                Globals.Test2 = ByteArrayToString(Globals.ReadBuffer);
                             }
                             catch
                             {
@@ -222,7 +222,7 @@ namespace DDC_cofigurator_control_software
                             {
                                 for (int i = 0; i < 100; i++)
                                 {
-                                    Globals.PointListConfig[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
+                                    Globals.PointListConfig[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                 }
                                 Num = (Globals.PointListConfig[1] * 7 + 2) / 100 + 1;
                             }
@@ -274,7 +274,7 @@ namespace DDC_cofigurator_control_software
                             {
                                 for (int i = 0; i < 100; i++)
                                 {
-                                    Globals.PointDataWrite[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
+                                    Globals.PointDataWrite[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                 }
 
                             }
@@ -318,7 +318,7 @@ namespace DDC_cofigurator_control_software
                                 SerialPort.DiscardInBuffer();
                                 SerialPort.DiscardOutBuffer();
                                 SerialPort.Write(Globals.WriteBuffer, 0, 209);
-                                Globals.Test1 = Convert.ToString(ByteArrayToString(Globals.WriteBuffer));
+                                Globals.Test1 = ByteArrayToString(Globals.WriteBuffer);
                             }
                             catch
                             {
@@ -331,7 +331,7 @@ namespace DDC_cofigurator_control_software
                             {
 
                                 SerialPort.Read(Globals.ReadBuffer, 0, 209);
-                                Globals.Test2 = Convert.ToString(ByteArrayToString(Globals.ReadBuffer));
+                                Globals.Test2 = ByteArrayToString(Globals.ReadBuffer);
                             }
                             catch
                             {
@@ -376,7 +376,7 @@ namespace DDC_cofigurator_control_software
                                 SerialPort.DiscardInBuffer();
                                 SerialPort.DiscardOutBuffer();
                                 SerialPort.Write(Globals.WriteBuffer, 0, 209);
-                                Globals.Test1 = Convert.ToString(ByteArrayToString(Globals.WriteBuffer));
+                                Globals.Test1 = ByteArrayToString(Globals.WriteBuffer);
                             }
                             catch { }
                             System.Threading.Thread.Sleep(Globals.delay_time);
@@ -385,7 +385,7 @@ namespace DDC_cofigurator_control_software
                             {
 
                                 SerialPort.Read(Globals.ReadBuffer, 0, 209);
-                                Globals.Test2 = Convert.ToString(ByteArrayToString(Globals.ReadBuffer));
+                                Globals.Test2 = ByteArrayToString(Globals.ReadBuffer);
                             }
                             catch
                             {
@@ -465,7 +465,7 @@ namespace DDC_cofigurator_control_software
                                 {
                                     for (int i = 0; i < 100; i++)
                                     {
-                                        Globals.PointDataRead[i] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
+                                        Globals.PointDataRead[i] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                     }
                                     Globals.DisplayStatusOverview = "Updating Data ....";
                                 }
@@ -516,7 +516,7 @@ namespace DDC_cofigurator_control_software
                                     {
                                         // The second block fills PointDataRead[100] to [159],
                                         // right after the first block.
-                                        Globals.PointDataRead[100 + i] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Convert.ToInt32(Globals.ReadBuffer[4 + i * 2]));
+                                        Globals.PointDataRead[100 + i] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                     }
                                     Globals.DisplayStatusOverview = "Updating Data ....";
                                 }
@@ -553,7 +553,7 @@ namespace DDC_cofigurator_control_software
             for (int pos = 0; pos < len; pos++)
             {
 
-                crc ^= (ushort)buf[pos];    // XOR byte into least sig. byte of crc
+                crc ^= buf[pos];    // XOR byte into least sig. byte of crc
 
                 for (int i = 8; i != 0; i--)
                 {    // Loop over each bit
@@ -717,7 +717,6 @@ namespace DDC_cofigurator_control_software
         }
         private XDocument LoadXmlFile(string filename)
         {
-            XDocument loaded;
             XmlReaderSettings settings = new XmlReaderSettings();
             // Prohibiting DTDs and clearing the resolver stops the file from pulling in a
             // DTD or outside resources while it is parsed.
@@ -725,9 +724,8 @@ namespace DDC_cofigurator_control_software
             settings.XmlResolver = null;
             using (XmlReader reader = XmlReader.Create(filename, settings))
             {
-                loaded = XDocument.Load(reader);
+                return XDocument.Load(reader);
             }
-            return loaded;
         }
         //***********************************************************
         //**********Convert from string to BacnetID***********************

@@ -620,7 +620,6 @@ namespace DDC_cofigurator_control_software
         /// </summary>
         public void WriteValue(int IdReg, Int16 inputvalue)
         {
-            Int16 WriteValue = inputvalue;
             Globals.WriteBuffer[0] = Globals.SavedAddress;
             Globals.WriteBuffer[1] = (0x10);
             // Register number split big-endian, e.g. IdReg 300 gives byte 2 = 1 and byte 3 = 44.
@@ -629,8 +628,8 @@ namespace DDC_cofigurator_control_software
             Globals.WriteBuffer[4] = (0);
             Globals.WriteBuffer[5] = (1);
             Globals.WriteBuffer[6] = 2;
-            Globals.WriteBuffer[8] = System.Convert.ToByte(WriteValue & 0xFF);
-            Globals.WriteBuffer[7] = System.Convert.ToByte((WriteValue >> 8) & 0xFF);
+            Globals.WriteBuffer[8] = System.Convert.ToByte(inputvalue & 0xFF);
+            Globals.WriteBuffer[7] = System.Convert.ToByte((inputvalue >> 8) & 0xFF);
             // The CRC goes out low byte first (byte 9), then high byte (byte 10), the reverse of
             // the register and value fields.
             Globals.WriteBuffer[9] = System.Convert.ToByte(ModRTU_CRC(Globals.WriteBuffer, 9) & 0x00ff);

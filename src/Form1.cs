@@ -396,9 +396,7 @@ namespace DDC_cofigurator_control_software
             // Position 0 returns the low-order half of the float and Position 1 the high-order
             // half. For 1.0f the bytes are 00 00 80 3F, giving 0 and 16256 (0x3F80). Position must
             // be 0 or 1, or ToInt16 throws.
-            byte[] array = BitConverter.GetBytes(AfloatNumber);
-            short ret = BitConverter.ToInt16(array, Position * 2);
-            return ret;
+            return BitConverter.ToInt16(BitConverter.GetBytes(AfloatNumber), Position * 2);
         }
 
         float GetFloatFromInt16(short Number1, short Number2)
@@ -419,10 +417,9 @@ namespace DDC_cofigurator_control_software
         /// </summary>
         void UpdateData2Buffer(string data, int position, int ReadOrWrite)
         {
-            float temp_float;
             // float.Parse follows the current culture and throws on empty or non-numeric text. It
             // throws before either buffer is touched.
-            temp_float = float.Parse(data);
+            float temp_float = float.Parse(data);
             if (ReadOrWrite == 0)
             {
                 Globals.PointDataRead[position] = GetInt16FromFloat(temp_float, 0);
@@ -437,8 +434,7 @@ namespace DDC_cofigurator_control_software
 
         string GetFloatValue(int position, Int16[] buffer)
         {
-            float temp_float;
-            temp_float = GetFloatFromInt16(buffer[position], buffer[position + 1]);
+            float temp_float = GetFloatFromInt16(buffer[position], buffer[position + 1]);
             // Checking both signs is needed because C#'s % keeps the sign of the left operand. For
             // -2.5 the first test gives -500, which is not above zero, but the negated test gives
             // 500. Values with a fraction print with two decimals ("2.50") and whole values print
@@ -453,8 +449,7 @@ namespace DDC_cofigurator_control_software
         // Get time value from xx:xx to value in minutes.
         Int16 GetTimeValue(string inputtext)
         {
-            Int16 temp;
-            temp = 0;
+            Int16 temp = 0;
             try
             {
                 // Expects fixed "HH:MM" layout: hours at characters 0-1 and minutes at 3-4. The
@@ -498,9 +493,7 @@ namespace DDC_cofigurator_control_software
             // each call adds about one line.
             if (TbGlobalStatus.Lines.Count() > 100)
             {
-                string[] temp0 = TbGlobalStatus.Lines; 
-                var temp1 = temp0.Skip(1);
-                             TbGlobalStatus.Lines = temp1.ToArray();
+                TbGlobalStatus.Lines = TbGlobalStatus.Lines.Skip(1).ToArray();
             }
             TbGlobalStatus.AppendText(Globals.GlobalStatus);
             // Moving the caret to the end keeps the newest status line in view.
@@ -551,7 +544,7 @@ namespace DDC_cofigurator_control_software
             ports = SerialPort.GetPortNames();
             foreach (string port in ports)
             {
-                CbConnectComport.Items.Add((object)port);
+                CbConnectComport.Items.Add(port);
             }
             // Selecting index 0 only when ports exist avoids an exception on a machine with no
             // serial ports. In that case no port is preselected.
@@ -581,7 +574,7 @@ namespace DDC_cofigurator_control_software
             // Brings the point table up to count rows. Rows that already exist keep
             // their cells and only get renumbered from 1. A count of zero or less leaves the table
             // as it is.
-            for (k = 0; k < (count); k++)
+            for (k = 0; k < count; k++)
             {
                 // A default row is added only for an index the table does not have yet. Rows
                 // beyond the configured count are never removed here.
