@@ -180,7 +180,7 @@ namespace DDC_cofigurator_control_software
                     // point plus 2, divided into blocks of 100, plus one more block. For example,
                     // 30 points gives 212 / 100 + 1 = 3 blocks (registers 0 to 299), and 14 points
                     // gives 100 / 100 + 1 = 2 blocks.
-                    int Num = (Globals.PointListConfig[1] * 7 + 2) / 100 + 1;
+                    int Num = (Globals.PointListConfig[Globals.Write_POINT_Count] * Globals.Write_POINT_NO_PARA + 2) / 100 + 1;
                     for (int phase = 0; phase < Num; phase++)
                     {
                         Globals.WriteBuffer[0] = (Globals.SavedAddress);
@@ -224,7 +224,7 @@ namespace DDC_cofigurator_control_software
                                 {
                                     Globals.PointListConfig[i + add] = (short)(Globals.ReadBuffer[3 + i * 2] * 256 + Globals.ReadBuffer[4 + i * 2]);
                                 }
-                                Num = (Globals.PointListConfig[1] * 7 + 2) / 100 + 1;
+                                Num = (Globals.PointListConfig[Globals.Write_POINT_Count] * Globals.Write_POINT_NO_PARA + 2) / 100 + 1;
                             }
                         }
                         Globals.Progress = phase * 100 / Num;
@@ -237,12 +237,12 @@ namespace DDC_cofigurator_control_software
                     // The second part reads registers from 1000 upward with 3 registers per point
                     // plus 2. For example, 30 points gives 92 / 100 + 1 = 1 block, and each
                     // register lands at the same index in PointDataWrite.
-                    Num = (Globals.PointListConfig[1] * 3 + 2) / 100 + 1;
+                    Num = (Globals.PointListConfig[Globals.Write_POINT_Count] * 3 + 2) / 100 + 1;
                     for (int phase = 0; phase < Num; phase++)
                     {
                         Globals.WriteBuffer[0] = (Globals.SavedAddress);
                         Globals.WriteBuffer[1] = 03;
-                        int add = phase * 100 + 1000;
+                        int add = phase * 100 + Globals.Write_Point_ValueA;
                         Globals.WriteBuffer[2] = (Byte)(add / 256);
                         Globals.WriteBuffer[3] = (Byte)(add % 256);
                         Globals.WriteBuffer[4] = 0x00;
@@ -293,7 +293,7 @@ namespace DDC_cofigurator_control_software
                 {
                     Globals.DisplayStatusPoint = "";
                     Globals.Progress = 0;
-                    int Num = (Globals.PointListConfig[1] * 7 + 2) / 100 + 1;
+                    int Num = (Globals.PointListConfig[Globals.Write_POINT_Count] * Globals.Write_POINT_NO_PARA + 2) / 100 + 1;
                     for (int phase = 0; phase < Num; phase++)
                     {
                         Globals.WriteBuffer[0] = (Globals.SavedAddress);
@@ -351,12 +351,12 @@ namespace DDC_cofigurator_control_software
                     }
                     // This count has no +2 term. For example, 30 points gives 90 / 100 + 1 = 1
                     // block starting at register 1000.
-                    Num = Globals.PointListConfig[1] * 3 / 100 + 1;
+                    Num = Globals.PointListConfig[Globals.Write_POINT_Count] * 3 / 100 + 1;
                     for (int phase = 0; phase < Num; phase++)
                     {
                         Globals.WriteBuffer[0] = (Globals.SavedAddress);
                         Globals.WriteBuffer[1] = 0x10;
-                        int add = phase * 100 + 1000;
+                        int add = phase * 100 + Globals.Write_Point_ValueA;
                         Globals.WriteBuffer[2] = (Byte)(add / 256);
                         Globals.WriteBuffer[3] = (Byte)(add % 256);
                         Globals.WriteBuffer[4] = 0x00;
@@ -409,7 +409,7 @@ namespace DDC_cofigurator_control_software
                     {
                         // WriteValue is expected to leave a frame in WriteBuffer; only its first
                         // 11 bytes are sent.
-                        WriteValue(934, Globals.PointDataWrite[934]);
+                        WriteValue(Globals.Write_Set_Time, Globals.PointDataWrite[Globals.Write_Set_Time]);
                         try
                         {
                             SerialPort.DiscardInBuffer();
@@ -608,7 +608,7 @@ namespace DDC_cofigurator_control_software
             UpdateData2Buffer(TbUIMaxReal.Text, 9 + (CbUISelectPin.SelectedIndex) * 12, 1);
             Globals.PointDataWrite[11 + (CbUISelectPin.SelectedIndex) * 12] = (short)CbUIConnectChannel.SelectedIndex;
 
-            Globals.PointDataWrite[(336) + CbCalculateChannel.SelectedIndex] = (short)CbCalculateFunction.SelectedIndex;
+            Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1 + CbCalculateChannel.SelectedIndex] = (short)CbCalculateFunction.SelectedIndex;
 
             // Analog-output settings take 15 registers per pin, starting at 610.
             Globals.PointDataWrite[(610 + (CbAOSelectPin.SelectedIndex) * 15)] = (short)(CbAOOverrideEnable.SelectedIndex);
@@ -646,19 +646,19 @@ namespace DDC_cofigurator_control_software
             Globals.PointDataWrite[(357 + (CbRelaySetDOPin.SelectedIndex) * 12)] = (short)float.Parse(TbRelayDelayTurn.Text);
 
             //Update variable to check if we need rebooting
-            Globals.PointDataWrite[933] = 1;
+            Globals.PointDataWrite[Globals.Write_DDC_Config_Global_Save] = 1;
 
             //Update System configuration
-            Globals.PointDataWrite[911] = (short)CbControlFrom.SelectedIndex;
-            Globals.PointDataWrite[910] = (short)CbPowerON.SelectedIndex;
-            Globals.PointDataWrite[912] = (short)CbRemoteCommand.SelectedIndex;
+            Globals.PointDataWrite[Globals.Write_Remote_Set] = (short)CbControlFrom.SelectedIndex;
+            Globals.PointDataWrite[Globals.Write_Power_ON] = (short)CbPowerON.SelectedIndex;
+            Globals.PointDataWrite[Globals.Write_Control_ON] = (short)CbRemoteCommand.SelectedIndex;
             progressBar1.Value = 0;
             Globals.Need2Write = true;
 
             //Update schedule
-            Globals.PointDataWrite[913 + CbScheduleHour.SelectedIndex * 2] = GetTimeValue(TbScheduleStartTime.Text);
-            Globals.PointDataWrite[914 + CbScheduleHour.SelectedIndex * 2] = GetTimeValue(TbScheduleActiveTime.Text);
-            Globals.PointDataWrite[929 + CbScheduleDelay.SelectedIndex] = GetTimeValue(TbScheduleDelayTime.Text);
+            Globals.PointDataWrite[Globals.Write_ScheduleStart1 + CbScheduleHour.SelectedIndex * 2] = GetTimeValue(TbScheduleStartTime.Text);
+            Globals.PointDataWrite[Globals.Write_ScheduleLength1 + CbScheduleHour.SelectedIndex * 2] = GetTimeValue(TbScheduleActiveTime.Text);
+            Globals.PointDataWrite[Globals.Write_ScheduleDelay1 + CbScheduleDelay.SelectedIndex] = GetTimeValue(TbScheduleDelayTime.Text);
         }
         //***********************************************************
         //**********Update variable for Universal Input when combo box changes***********************

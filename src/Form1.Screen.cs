@@ -193,13 +193,13 @@ namespace DDC_cofigurator_control_software
                 UpdateData2Buffer(TbUIMaxReal.Text, 9 + Globals.PreSelectedUI * 12, 1);
                 Globals.PointDataWrite[11 + Globals.PreSelectedUI * 12] = (Int16)CbUIConnectChannel.SelectedIndex;
 
-                CbUIType.SelectedIndex = (int)Globals.PointDataWrite[selecteditem * 12];
+                CbUIType.SelectedIndex = Globals.PointDataWrite[selecteditem * 12];
                 TbUICalib.Text = GetFloatValue(1 + selecteditem * 12, Globals.PointDataWrite);
                 TbUIMinInput.Text = GetFloatValue(3 + selecteditem * 12, Globals.PointDataWrite);
                 TbUIMaxInput.Text = GetFloatValue(5 + selecteditem * 12, Globals.PointDataWrite);
                 TbUIMinReal.Text = GetFloatValue(7 + selecteditem * 12, Globals.PointDataWrite);
                 TbUIMaxReal.Text = GetFloatValue(9 + selecteditem * 12, Globals.PointDataWrite);
-                CbUIConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[11 + selecteditem * 12];
+                CbUIConnectChannel.SelectedIndex = Globals.PointDataWrite[11 + selecteditem * 12];
                 // The marker must change only after both save and load; moved earlier, edits would
                 // land in the new input's block.
                 Globals.PreSelectedUI = selecteditem;
@@ -237,7 +237,7 @@ namespace DDC_cofigurator_control_software
 
                 // update parameters to screen
 
-                CbAOOverrideEnable.SelectedIndex = (int)Globals.PointDataWrite[610 + SelectedItem * 15];
+                CbAOOverrideEnable.SelectedIndex = Globals.PointDataWrite[610 + SelectedItem * 15];
                 TbAOOverrideValue.Text = Globals.PointDataWrite[611 + SelectedItem * 15].ToString();
 
                 TbAOPValue.Text = Globals.PointDataWrite[615 + SelectedItem * 15].ToString();
@@ -246,13 +246,13 @@ namespace DDC_cofigurator_control_software
                 TbAOTValue.Text = Globals.PointDataWrite[618 + SelectedItem * 15].ToString();
                 TbAOMinOutput.Text = Globals.PointDataWrite[620 + SelectedItem * 15].ToString();
                 TbAOMaxOutput.Text = Globals.PointDataWrite[619 + SelectedItem * 15].ToString();
-                CbAOConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[612 + SelectedItem * 15];
+                CbAOConnectChannel.SelectedIndex = Globals.PointDataWrite[612 + SelectedItem * 15];
 
                 TbAOSetpoint.Text = GetFloatValue(613 + SelectedItem * 15, Globals.PointDataWrite);
-                CbAOControlMode.SelectedIndex = (int)Globals.PointDataWrite[621 + SelectedItem * 15];
+                CbAOControlMode.SelectedIndex = Globals.PointDataWrite[621 + SelectedItem * 15];
                 TbAODelayON.Text = Globals.PointDataWrite[622 + SelectedItem * 15].ToString();
                 TbAODelayOFF.Text = Globals.PointDataWrite[623 + SelectedItem * 15].ToString();
-                CbAOControlEnable.SelectedIndex = (int)Globals.PointDataWrite[624 + SelectedItem * 15];
+                CbAOControlEnable.SelectedIndex = Globals.PointDataWrite[624 + SelectedItem * 15];
 
                 Globals.PreSelectAO = SelectedItem;
             }
@@ -283,8 +283,8 @@ namespace DDC_cofigurator_control_software
                 Globals.PointDataWrite[357 + Globals.PreSelectDO * 12] = (Int16)float.Parse(TbRelayDelayTurn.Text);
 
                 //Load current DO variable
-                CbRelayOverrideEnable.SelectedIndex = (int)Globals.PointDataWrite[346 + SelectedItem * 12];
-                CbRelayOverrideValue.SelectedIndex = (int)Globals.PointDataWrite[347 + SelectedItem * 12];
+                CbRelayOverrideEnable.SelectedIndex = Globals.PointDataWrite[346 + SelectedItem * 12];
+                CbRelayOverrideValue.SelectedIndex = Globals.PointDataWrite[347 + SelectedItem * 12];
                 // A stored channel above 50 is replaced by 0 in the buffer itself before it is
                 // shown. Only the upper bound is checked.
                 if (Globals.PointDataWrite[348 + SelectedItem * 12] > 50)
@@ -292,13 +292,13 @@ namespace DDC_cofigurator_control_software
                     Globals.PointDataWrite[348 + SelectedItem * 12] = 0;
                 }
 
-                CbRelayConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[348 + SelectedItem * 12];
+                CbRelayConnectChannel.SelectedIndex = Globals.PointDataWrite[348 + SelectedItem * 12];
                 TbRelaySetpoint.Text = GetFloatValue(349 + SelectedItem * 12, Globals.PointDataWrite);
                 TbRelayDiffValue.Text = GetFloatValue(351 + SelectedItem * 12, Globals.PointDataWrite);
-                CbRelayControlMode.SelectedIndex = (int)Globals.PointDataWrite[353 + SelectedItem * 12];
+                CbRelayControlMode.SelectedIndex = Globals.PointDataWrite[353 + SelectedItem * 12];
                 TbRelayDelayON.Text = Globals.PointDataWrite[354 + SelectedItem * 12].ToString();
                 TbRelayDelayOFF.Text = Globals.PointDataWrite[355 + SelectedItem * 12].ToString();
-                CbRelayControlEnable.SelectedIndex = (int)Globals.PointDataWrite[356 + SelectedItem * 12];
+                CbRelayControlEnable.SelectedIndex = Globals.PointDataWrite[356 + SelectedItem * 12];
                 TbRelayDelayTurn.Text = Globals.PointDataWrite[357 + SelectedItem * 12].ToString();
                 Globals.PreSelectDO = SelectedItem;
             }
@@ -314,12 +314,12 @@ namespace DDC_cofigurator_control_software
             if (SelectedItem != Globals.PreselectSchedulehour)
             {
                 //Save schedule result
-                Globals.PointDataWrite[913 + Globals.PreselectSchedulehour * 2] = GetTimeValue(TbScheduleStartTime.Text);
-                Globals.PointDataWrite[914 + Globals.PreselectSchedulehour * 2] = GetTimeValue(TbScheduleActiveTime.Text);
+                Globals.PointDataWrite[Globals.Write_ScheduleStart1 + Globals.PreselectSchedulehour * 2] = GetTimeValue(TbScheduleStartTime.Text);
+                Globals.PointDataWrite[Globals.Write_ScheduleLength1 + Globals.PreselectSchedulehour * 2] = GetTimeValue(TbScheduleActiveTime.Text);
 
                 //Load schedule result
-                TbScheduleStartTime.Text = GetTextValue(Globals.PointDataWrite[913 + SelectedItem * 2]);
-                TbScheduleActiveTime.Text = GetTextValue(Globals.PointDataWrite[914 + SelectedItem * 2]);
+                TbScheduleStartTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleStart1 + SelectedItem * 2]);
+                TbScheduleActiveTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleLength1 + SelectedItem * 2]);
                 Globals.PreselectSchedulehour = SelectedItem;
             }
 
@@ -333,10 +333,10 @@ namespace DDC_cofigurator_control_software
             if (SelectedItem != Globals.PreselectScheduleDelay)
             {
                 //save pre schedule delay
-                Globals.PointDataWrite[929 + Globals.PreselectScheduleDelay] = GetTimeValue(TbScheduleDelayTime.Text);
+                Globals.PointDataWrite[Globals.Write_ScheduleDelay1 + Globals.PreselectScheduleDelay] = GetTimeValue(TbScheduleDelayTime.Text);
 
                 //load current scheudle delay
-                TbScheduleDelayTime.Text = GetTextValue(Globals.PointDataWrite[929 + SelectedItem]);
+                TbScheduleDelayTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleDelay1 + SelectedItem]);
                 Globals.PreselectScheduleDelay = SelectedItem;
 
             }
@@ -357,20 +357,20 @@ namespace DDC_cofigurator_control_software
                 // Setting the selector to 0 raises SelectedIndexChanged again, so this method runs
                 // once more with 0 before the next line executes.
                 CbCalculateChannel.SelectedIndex = 0;
-                CbCalculateFunction.SelectedIndex = (int)Globals.PointDataWrite[336 + SelectedItem];
+                CbCalculateFunction.SelectedIndex = Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1 + SelectedItem];
             }
 
             if ((Globals.PreSelectedCalcualteInput) != SelectedItem)
             {
-                Globals.PointDataWrite[336 + Globals.PreSelectedCalcualteInput] = (Int16)CbCalculateFunction.SelectedIndex;
-                CbCalculateFunction.SelectedIndex = (int)Globals.PointDataWrite[336 + SelectedItem];
+                Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1 + Globals.PreSelectedCalcualteInput] = (Int16)CbCalculateFunction.SelectedIndex;
+                CbCalculateFunction.SelectedIndex = Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1 + SelectedItem];
                 Globals.PreSelectedCalcualteInput = SelectedItem;
             }
             else
             {
                 // Reselecting the same channel only stores the current function; nothing is
                 // reloaded.
-                Globals.PointDataWrite[336 + Globals.PreSelectedCalcualteInput] = (Int16)CbCalculateFunction.SelectedIndex;
+                Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1 + Globals.PreSelectedCalcualteInput] = (Int16)CbCalculateFunction.SelectedIndex;
             }
 
         }
@@ -388,7 +388,7 @@ namespace DDC_cofigurator_control_software
         {
             //update calculate input
             Globals.PreSelectedCalcualteInput = 0;
-            CbCalculateFunction.SelectedIndex = (int)Globals.PointDataWrite[336];
+            CbCalculateFunction.SelectedIndex = Globals.PointDataWrite[Globals.Write_Calculate_Mode_Input1];
             // Because the marker is already 0, the change event from this line takes the
             // same-channel path and stores the function just shown back into word 336.
             CbCalculateChannel.SelectedIndex = 0;
@@ -396,31 +396,31 @@ namespace DDC_cofigurator_control_software
             //relay home page
             Globals.PreSelectDO = 0;
             CbRelaySetDOPin.SelectedIndex = 0;
-            CbRelayOverrideEnable.SelectedIndex = (int)Globals.PointDataWrite[346];
-            CbRelayOverrideValue.SelectedIndex = (int)Globals.PointDataWrite[347];
+            CbRelayOverrideEnable.SelectedIndex = Globals.PointDataWrite[346];
+            CbRelayOverrideValue.SelectedIndex = Globals.PointDataWrite[347];
 
-            CbRelayConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[348];
+            CbRelayConnectChannel.SelectedIndex = Globals.PointDataWrite[348];
             TbRelaySetpoint.Text = GetFloatValue(349, Globals.PointDataWrite);
             TbRelayDiffValue.Text = GetFloatValue(351, Globals.PointDataWrite);
 
-            CbRelayControlMode.SelectedIndex = (int)Globals.PointDataWrite[353];
-            CbRelayControlEnable.SelectedIndex = (int)Globals.PointDataWrite[356];
+            CbRelayControlMode.SelectedIndex = Globals.PointDataWrite[353];
+            CbRelayControlEnable.SelectedIndex = Globals.PointDataWrite[356];
 
             //UI home page
             Globals.PreSelectedUI = 0;
             CbUISelectPin.SelectedIndex = 0;
-            CbUIType.SelectedIndex = (int)Globals.PointDataWrite[0];
+            CbUIType.SelectedIndex = Globals.PointDataWrite[0];
             TbUICalib.Text = GetFloatValue(1, Globals.PointDataWrite);
             TbUIMinInput.Text = GetFloatValue(3, Globals.PointDataWrite);
             TbUIMaxInput.Text = GetFloatValue(5, Globals.PointDataWrite);
             TbUIMinReal.Text = GetFloatValue(7, Globals.PointDataWrite);
             TbUIMaxReal.Text = GetFloatValue(9, Globals.PointDataWrite);
-            CbUIConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[11];
+            CbUIConnectChannel.SelectedIndex = Globals.PointDataWrite[11];
 
             //AO home page
             Globals.PreSelectAO = 0;
             CbAOSelectPin.SelectedIndex = 0;
-            CbAOOverrideEnable.SelectedIndex = (int)Globals.PointDataWrite[610];
+            CbAOOverrideEnable.SelectedIndex = Globals.PointDataWrite[610];
             TbAOOverrideValue.Text = Globals.PointDataWrite[611].ToString();
 
             TbAOPValue.Text = Globals.PointDataWrite[615].ToString();
@@ -429,22 +429,22 @@ namespace DDC_cofigurator_control_software
             TbAOTValue.Text = Globals.PointDataWrite[618].ToString();
             TbAOMinOutput.Text = Globals.PointDataWrite[620].ToString();
             TbAOMaxOutput.Text = Globals.PointDataWrite[619].ToString();
-            CbAOConnectChannel.SelectedIndex = (int)Globals.PointDataWrite[612];
+            CbAOConnectChannel.SelectedIndex = Globals.PointDataWrite[612];
 
             TbAOSetpoint.Text = GetFloatValue(613, Globals.PointDataWrite);
-            CbAOControlMode.SelectedIndex = (int)Globals.PointDataWrite[621];
+            CbAOControlMode.SelectedIndex = Globals.PointDataWrite[621];
             TbAODelayON.Text = Globals.PointDataWrite[622].ToString();
             TbAODelayOFF.Text = Globals.PointDataWrite[623].ToString();
-            CbAOControlEnable.SelectedIndex = (int)Globals.PointDataWrite[624];
+            CbAOControlEnable.SelectedIndex = Globals.PointDataWrite[624];
 
             //update delay on and off
             TbRelayDelayON.Text = Globals.PointDataWrite[354].ToString();
             TbRelayDelayOFF.Text = Globals.PointDataWrite[355].ToString();
-            CbControlFrom.SelectedIndex = (int)Globals.PointDataWrite[911];
+            CbControlFrom.SelectedIndex = Globals.PointDataWrite[Globals.Write_Remote_Set];
 
-            CbPowerON.SelectedIndex = (int)Globals.PointDataWrite[910];
+            CbPowerON.SelectedIndex = Globals.PointDataWrite[Globals.Write_Power_ON];
 
-            CbRemoteCommand.SelectedIndex = (int)Globals.PointDataWrite[912];
+            CbRemoteCommand.SelectedIndex = Globals.PointDataWrite[Globals.Write_Control_ON];
             TbRelayDelayTurn.Text = Globals.PointDataWrite[357].ToString();
 
             //update schedule
@@ -452,9 +452,9 @@ namespace DDC_cofigurator_control_software
             Globals.PreselectSchedulehour = 0;
             CbScheduleHour.SelectedIndex = 0;
             CbScheduleDelay.SelectedIndex = 0;
-            TbScheduleStartTime.Text = GetTextValue(Globals.PointDataWrite[913]);
-            TbScheduleActiveTime.Text = GetTextValue(Globals.PointDataWrite[914]);
-            TbScheduleDelayTime.Text = GetTextValue(Globals.PointDataWrite[929]);
+            TbScheduleStartTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleStart1]);
+            TbScheduleActiveTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleLength1]);
+            TbScheduleDelayTime.Text = GetTextValue(Globals.PointDataWrite[Globals.Write_ScheduleDelay1]);
 
 
 
@@ -466,38 +466,38 @@ namespace DDC_cofigurator_control_software
         /// </summary>
         private void update_pointlist_to_table()
         {
-            if (Globals.PointListConfig[1]<0)
-            {Globals.PointListConfig[1]=0;}
+            if (Globals.PointListConfig[Globals.Write_POINT_Count]<0)
+            {Globals.PointListConfig[Globals.Write_POINT_Count]=0;}
             // The count is clamped to 0–250. 250 points read PointListConfig up to index 1751 and
             // PointDataWrite up to 1749.
-            if (Globals.PointListConfig[1]>250)
-            {Globals.PointListConfig[1]=250;}
+            if (Globals.PointListConfig[Globals.Write_POINT_Count]>Globals.Write_MAX_Point_Count)
+            {Globals.PointListConfig[Globals.Write_POINT_Count]=Globals.Write_MAX_Point_Count;}
             // 255 in the baud slot is shown as index 2.
-            if (Globals.PointListConfig[0]==255)
-            {Globals.PointListConfig[0]=2;}
+            if (Globals.PointListConfig[Globals.Write_MasterBaud]==255)
+            {Globals.PointListConfig[Globals.Write_MasterBaud]=2;}
 
 
-            CbRemoteBaud.SelectedIndex = Globals.PointListConfig[0];
-            TbNumberOfPoint.Text = Globals.PointListConfig[1].ToString();
+            CbRemoteBaud.SelectedIndex = Globals.PointListConfig[Globals.Write_MasterBaud];
+            TbNumberOfPoint.Text = Globals.PointListConfig[Globals.Write_POINT_Count].ToString();
             TablePointList.Rows.Clear();
             TablePointList.Refresh();
-            for (int i = 0; i < Globals.PointListConfig[1]; i++)
+            for (int i = 0; i < Globals.PointListConfig[Globals.Write_POINT_Count]; i++)
             {
-                if ((TablePointList.RowCount< Globals.PointListConfig[1]) && (TablePointList.RowCount <=i))
+                if ((TablePointList.RowCount< Globals.PointListConfig[Globals.Write_POINT_Count]) && (TablePointList.RowCount <=i))
                 {
                     // Point i takes 7 words of PointListConfig from 2 + i*7, e.g. point 3 (i = 2)
                     // uses 16–22. It also takes 3 words of PointDataWrite from 1000 + i*3: a
                     // two-word float, then one word.
                     string[] pointconfig = { (i+1).ToString(),
-                    Globals.PointListConfig[2+i*7].ToString(),
-                    Globals.PointListConfig[3+i*7].ToString(),
-                    Globals.PointListConfig[4+i*7].ToString(),
-                    Globals.PointListConfig[5+i*7].ToString(),
-                    Globals.PointListConfig[6+i*7].ToString(),
-                    Globals.PointListConfig[7+i*7].ToString(),
-                    Globals.PointListConfig[8+i*7].ToString(),
-                    GetFloatFromInt16(Globals.PointDataWrite[1000+i*3],Globals.PointDataWrite[1001+i*3]).ToString(),
-                    Globals.PointDataWrite[1002+i*3].ToString()};
+                    Globals.PointListConfig[Globals.Write_POINT_ADDRESS1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_REGType1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_REG_ID1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_DATA_TYPE1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_INTERNALID1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_READWRITE1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    Globals.PointListConfig[Globals.Write_POINT_SCALE1 + i * Globals.Write_POINT_NO_PARA].ToString(),
+                    GetFloatFromInt16(Globals.PointDataWrite[Globals.Write_Point_ValueA + i * 3], Globals.PointDataWrite[Globals.Write_Point_ValueB + i * 3]).ToString(),
+                    Globals.PointDataWrite[Globals.Write_Point_Status + i * 3].ToString()};
 
                     TablePointList.Rows.Add(pointconfig);
                 }

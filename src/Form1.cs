@@ -565,7 +565,7 @@ namespace DDC_cofigurator_control_software
             
             // Same three-item requirement as the connection baud list.
             CbRemoteBaud.SelectedIndex = 2;
-            AddPointListRows(Globals.PointListConfig[1]);
+            AddPointListRows(Globals.PointListConfig[Globals.Write_POINT_Count]);
         }
 
         private void AddPointListRows(int count)
