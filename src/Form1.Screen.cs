@@ -210,7 +210,7 @@ namespace DDC_cofigurator_control_software
         /// <summary>
         /// Each analog output owns 15 words from 610: override enable 610, override value 611,
         /// channel 612, two-word setpoint 613, P/I/D/T 615–618, max 619, min 620, mode 621, delay
-        /// on 622, delay off 623, control enable 624. Output 2 starts at 640.
+        /// on 622, delay off 623, control enable 624. Output 2 starts at 625.
         /// </summary>
         private void UpdateAnalogOutput(int SelectedItem)
         {
